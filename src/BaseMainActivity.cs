@@ -17,7 +17,7 @@ namespace BaseWebView
     {
         protected string mPhtoPath;
         protected string mDefaultAction;
-        protected string mFlieNameForLog;
+        protected string mFileNameForLog;
         protected bool mUseLog;
         protected List<string> mDefaultUrlList;
         protected string mFirstPage;
@@ -60,7 +60,7 @@ namespace BaseWebView
                 {
                     if (mUseLog)
                     {
-                        File.AppendAllText(Path.Combine(mFolder, mFlieNameForLog + ".log"), DateTime.Now + " " + domain + " " + e.Message + "\n");
+                        File.AppendAllText(Path.Combine(mFolder, mFileNameForLog + ".log"), DateTime.Now + " " + domain + " " + e.Message + "\n");
                     }
                 }
             }

@@ -20,7 +20,7 @@ namespace WELLEREN
             // Same path as mPhtoPath, so the start page and the fallback page are one page; change
             // both together.
             mDefaultAction = "/d/LG.html";             // 方法中异常，以及活动生成时默认地址
-            mFlieNameForLog = "WELLEREN";                // 日志文件名
+            mFileNameForLog = "WELLEREN";                // 日志文件名
             mUseLog = false;                                      // 是否启用日志
             List<string> urlList = new List<string>();
             // Domains end without a slash and page paths start with one; keep that form when
