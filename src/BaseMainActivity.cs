@@ -15,7 +15,7 @@ namespace BaseWebView
     /// </summary>
     public class BaseMainActivity : Activity
     {
-        protected string mPhtoPath;
+        protected string mInstallPage;
         protected string mDefaultAction;
         protected string mFileNameForLog;
         protected bool mUseLog;
@@ -51,7 +51,7 @@ namespace BaseWebView
                 {
                     (await client.GetAsync(domain)).EnsureSuccessStatusCode();
                     string mark = Path.Combine(mFolder, "install.mark");
-                    string page = File.Exists(mark) ? mFirstPage : mPhtoPath;
+                    string page = File.Exists(mark) ? mFirstPage : mInstallPage;
                     File.WriteAllText(mark, domain);    // 修改安装标记
                     url = domain + page;
                     break;

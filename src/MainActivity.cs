@@ -16,8 +16,8 @@ namespace WELLEREN
         /// </summary>
         public MainActivity() : base()
         {
-            mPhtoPath = "/d/LG.html";                    // 根地址请求后，"修改安装标记"等标记为地址
-            // Same path as mPhtoPath, so the start page and the fallback page are one page; change
+            mInstallPage = "/d/LG.html";                 // 根地址请求后，"修改安装标记"等标记为地址
+            // Same path as mInstallPage, so the start page and the fallback page are one page; change
             // both together.
             mDefaultAction = "/d/LG.html";             // 方法中异常，以及活动生成时默认地址
             mFileNameForLog = "WELLEREN";                // 日志文件名
